@@ -15,7 +15,7 @@ namespace ZalleDor
 
             if (ApplicationPath.DirectoryExists(fn) == false)
                 return;
-            fn = fn + "\\" + "WatchList.txt";
+            fn = System.IO.Path.Combine(fn, "WatchList.txt");
 
             try
             {
