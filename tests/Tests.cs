@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ZalleDor
 {
-    public class WatchListTests
+    public class Tests
     {
         // Sets a new, empty settings folder and returns the ACLog folder beside it (not yet made).
         static string NewSettingsFolder()
@@ -40,6 +40,16 @@ namespace ZalleDor
             WatchListRecords.WatchlistRecords.Add(rec);
             WatchList.OpenWatchListFile();
             Assert.Equal(new[] { rec }, WatchListRecords.WatchlistRecords);
+        }
+
+        [Fact]
+        public void ChecksLoTWUsers()
+        {
+            NewSettingsFolder();
+            File.WriteAllText(Path.Combine(MainWorker.userPathSettings, "lotw-user-activity.csv"), "W1AW,2026-11-30,18:02:11\nK5ABC,2026-12-01,07:15:00\n");
+
+            Assert.True(LoTWUsers.CheckIfInList("K5ABC"));
+            Assert.False(LoTWUsers.CheckIfInList("N0CALL"));
         }
     }
 }
