@@ -32,7 +32,7 @@ namespace ZalleDor
                         var stemp = new List<string>();
                         stemp = StringFunctions.ParseCommaDelimitedData(line);
                         rec.Call = stemp[0];
-                        rec.Description = stemp[1];
+                        rec.Description = stemp.Count > 1 ? stemp[1] : "";
                         WatchListRecords.WatchlistRecords.Add(rec);
                     }
                 }

@@ -17,7 +17,7 @@ namespace ZalleDor
         public void LoadsAndSearchesWatchList()
         {
             var aclog = Directory.CreateDirectory(NewSettingsFolder()).FullName;
-            File.WriteAllText(Path.Combine(aclog, "WatchList.txt"), "W1AW,ARRL HQ\n\nK5ABC,Arkansas club\n");
+            File.WriteAllText(Path.Combine(aclog, "WatchList.txt"), "W1AW,ARRL HQ\n\nN0ABC\nK5ABC,Arkansas club\n");
 
             WatchList.OpenWatchListFile();
 
