@@ -29,8 +29,7 @@ namespace ZalleDor
                     {
                         VariablesWatchListRecords rec = new VariablesWatchListRecords();
 
-                        var stemp = new List<string>();
-                        stemp = StringFunctions.ParseCommaDelimitedData(line);
+                        var stemp = StringFunctions.ParseCommaDelimitedData(line);
                         rec.Call = stemp[0];
                         rec.Description = stemp.Count > 1 ? stemp[1] : "";
                         WatchListRecords.WatchlistRecords.Add(rec);
